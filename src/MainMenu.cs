@@ -86,10 +86,12 @@ public class MainMenu : MonoBehaviour {
         AdsManager.Instance.ShowInterstitial();
     }
     /// <summary>
-    /// This pauses every AudioListener and then shows the SoundOff button.
+    /// This plays the click, which ignores the listener's pause, pauses all other audio and then shows
+    /// the SoundOff button.
     /// </summary>
     public void sound_on() 
 	{
+        this.GetComponent<AudioSource>().ignoreListenerPause = true;
         this.GetComponent<AudioSource>().Play();
         AudioListener.pause = true;
         SoundOn.SetActive(false);

@@ -72,6 +72,7 @@ public class GameTests
         Assert.Contains("MainPanel", Active(status[4]));
         Assert.DoesNotContain("Levels", Active(status[4]));
         Assert.Contains("audio paused", status[5]);
+        Assert.DoesNotContain("Menu's sound is paused", output);
         Assert.Contains("SoundOff", Active(status[5]));
         Assert.Contains("audio playing", status[6]);
         Assert.Contains("SoundOn", Active(status[6]));
