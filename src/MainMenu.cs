@@ -28,7 +28,7 @@ public class MainMenu : MonoBehaviour {
 	{
 
         
-            StartCoroutine(LoaidngScr());
+            StartCoroutine(LoadingScr());
         
         
         // GetInt gives 0 when no progress is saved, so nothing is unlocked on a first run.
@@ -306,7 +306,7 @@ public class MainMenu : MonoBehaviour {
     /// <summary>
     /// Shows the large native ads at once, then hides the loading panel after 10 seconds.
     /// </summary>
-    IEnumerator LoaidngScr()
+    IEnumerator LoadingScr()
     {
         AdsManager.Instance.ShownativeaddLargeTopLeft();
         AdsManager.Instance.ShownativeaddLargeTopRight();
