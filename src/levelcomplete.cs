@@ -39,11 +39,11 @@ public class levelcomplete : MonoBehaviour
             Crash.SetActive(true);
             // timeScale stays 1 here because the 2 second wait runs on scaled time; it goes to 0
             // only after the delay.
-            StartCoroutine(abc());
+            StartCoroutine(ShowLevelFail());
         }
 
     }
-    IEnumerator abc()
+    IEnumerator ShowLevelFail()
     {
         yield return new WaitForSeconds(2);
         Crash.SetActive(false);
