@@ -12,9 +12,9 @@ public class levelcomplete : MonoBehaviour
     void Update() {
     }
 
-    public void OnTriggerEnter(Collider car)
+    public void OnTriggerEnter(Collider other)
     {
-        if (car.gameObject.tag == "Finish")
+        if (other.gameObject.tag == "Finish")
         {
             RCCCarControllerV2.SteeringDraw = true;
             Time.timeScale = 0;
@@ -33,7 +33,7 @@ public class levelcomplete : MonoBehaviour
             PlayerPrefs.SetInt("count", x);
             AdsManager.Instance.ShowUnityAddAndAdmob();
         }
-        else if (car.gameObject.tag == "Crash")
+        else if (other.gameObject.tag == "Crash")
         {
             RCCCarControllerV2.SteeringDraw = true;
             Crash.SetActive(true);
