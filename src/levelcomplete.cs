@@ -23,14 +23,14 @@ public class levelcomplete : MonoBehaviour
             // Progress grows by at most one per finish, and only when a level above the saved
             // count is finished. With count 3, finishing level 4 or 6 saves 4, and finishing level
             // 2 leaves 3.
-            int x = PlayerPrefs.GetInt("count");
-            print("Var old value: " + x);
-            if (MainMenu.LevelSelected > x)
+            int count = PlayerPrefs.GetInt("count");
+            print("Var old value: " + count);
+            if (MainMenu.LevelSelected > count)
             {
-                x++;
+                count++;
             }
-            print("Var new value: " + x);
-            PlayerPrefs.SetInt("count", x);
+            print("Var new value: " + count);
+            PlayerPrefs.SetInt("count", count);
             AdsManager.Instance.ShowUnityAddAndAdmob();
         }
         else if (other.gameObject.tag == "Crash")
